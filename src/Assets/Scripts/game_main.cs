@@ -155,7 +155,7 @@ public class game_main : MonoBehaviour
         sound05 = ad[4];
         sound06 = ad[5];
         sound07 = ad[6];
-        sound08 = ad[8];
+        sound08 = ad[7];
     }
 
 
