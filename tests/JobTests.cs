@@ -46,10 +46,10 @@ public class JobTests
     [Fact]
     public void NewGameResetsEverythingAndLoadsTheLayoutForTheScreen()
     {
-        g_root.item_a = 1; g_root.map_b = 25; g_root.move_r = 30; g_root.shelf = 1; g_root.hand = 3; g_root.se_on = 1; g_root.save_on = 2;
+        g_root.item_a = 1; g_root.map_b = 25; g_root.move_r = 30; g_root.shelf = 1; g_root.hand = 3; g_root.se_off = 1; g_root.save_on = 2;
         Host host = Play("PushStartBt");
         Assert.Equal("Game_01", host.sceneName);
-        Assert.Equal((0, 24, 0, 0, 0, 0, 13), (g_root.item_a, g_root.map_b, g_root.move_r, g_root.shelf, g_root.hand, g_root.se_on, g_root.ichi));
+        Assert.Equal((0, 24, 0, 0, 0, 0, 13), (g_root.item_a, g_root.map_b, g_root.move_r, g_root.shelf, g_root.hand, g_root.se_off, g_root.ichi));
         Assert.Contains("♪ sound01", output.ToString());
         Assert.Equal("Game_02", Play("PushStartBt", 2160, 1080).sceneName);
     }
@@ -61,7 +61,7 @@ public class JobTests
         Play("PushStartBt aa_Opening aa_002_a aa_008_a");
         Host host = Play("LoadGame", 2160, 1080);
         Assert.Equal("Game_02", host.sceneName);
-        Assert.Equal((7, 1, 0, 1), (g_root.ichi, g_root.item_l, g_root.item_c, g_root.se_on));
+        Assert.Equal((7, 1, 0, 1), (g_root.ichi, g_root.item_l, g_root.item_c, g_root.se_off));
         Assert.True(Game(host).ItemICon_L.activeSelf);
         Assert.False(Game(host).ItemICon_C.activeSelf);
     }
@@ -83,7 +83,7 @@ public class JobTests
         Assert.True(main.Key_34.activeSelf);
         Assert.Equal((1f, "♪-ON", 0), (AudioListener.volume, main.SeText.GetComponent<Text>().text, g_root.save_on));
 
-        g_root.ichi = 45; g_root.item_l = 1; g_root.item_m = 2; g_root.se_on = 1;
+        g_root.ichi = 45; g_root.item_l = 1; g_root.item_m = 2; g_root.se_off = 1;
         SceneManager.LoadScene("Game_01");
         main = Game(host);
         Assert.Equal(new Vector3(-5000f, 6000f, 0f), main.AllMap.transform.localPosition);
@@ -181,9 +181,9 @@ public class JobTests
         Host host = Play("PushStartBt aa_Opening seButton");
         Press(host, "aa_002_a");
         Assert.DoesNotContain("sound06", output.ToString());
-        Assert.Equal((1, 0f, "♪-OFF"), (g_root.se_on, AudioListener.volume, Game(host).SeText.GetComponent<Text>().text));
+        Assert.Equal((1, 0f, "♪-OFF"), (g_root.se_off, AudioListener.volume, Game(host).SeText.GetComponent<Text>().text));
         Press(host, "seButton");
-        Assert.Equal((0, 1f, "♪-ON"), (g_root.se_on, AudioListener.volume, Game(host).SeText.GetComponent<Text>().text));
+        Assert.Equal((0, 1f, "♪-ON"), (g_root.se_off, AudioListener.volume, Game(host).SeText.GetComponent<Text>().text));
     }
 
     [Fact]

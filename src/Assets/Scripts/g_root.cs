@@ -31,7 +31,7 @@ public class g_root : MonoBehaviour {
 	public static int move_d;
 	//ハンド
 	public static int hand;
-	public static int se_on;
+	public static int se_off;
 	public static int ichi = 13;
 	public static int save_on = 1;
 
@@ -63,7 +63,7 @@ public class g_root : MonoBehaviour {
 		ichi = 13;
 		hand = 0;
 		save_on = 1;
-		se_on = 0;
+		se_off = 0;
 		sound01.PlayOneShot (sound01.clip);
 		if(width*1.6f > height){
 			SceneManager.LoadScene("Game_02");
@@ -100,7 +100,7 @@ public class g_root : MonoBehaviour {
 		move_l =    PlayerPrefs.GetInt("CHO_f_move_l");
 		move_d =    PlayerPrefs.GetInt("CHO_f_move_d");
 		ichi =      PlayerPrefs.GetInt("CHO_f_ichi");
-		se_on =     PlayerPrefs.GetInt("CHO_f_se_on");
+		se_off =    PlayerPrefs.GetInt("CHO_f_se_on");
 		hand = 0;
 		save_on = 1;
 		sound01.PlayOneShot (sound01.clip);

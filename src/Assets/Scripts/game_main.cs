@@ -130,7 +130,7 @@ public class game_main : MonoBehaviour
 
 
         //音量制御
-        if (g_root.se_on == 1)
+        if (g_root.se_off == 1)
         {
             AudioListener.volume = 0;
             SeText.GetComponent<Text>().text = "♪-OFF";
@@ -1542,15 +1542,15 @@ public class game_main : MonoBehaviour
     public void seButton()
     {
 
-        if (g_root.se_on == 0)
+        if (g_root.se_off == 0)
         {
-            g_root.se_on = 1;
+            g_root.se_off = 1;
             AudioListener.volume = 0;
             SeText.GetComponent<Text>().text = "♪-OFF";
         }
         else
         {
-            g_root.se_on = 0;
+            g_root.se_off = 0;
             AudioListener.volume = 1;
             SeText.GetComponent<Text>().text = "♪-ON";
         }
@@ -1593,7 +1593,7 @@ public class game_main : MonoBehaviour
             PlayerPrefs.SetInt("CHO_f_move_d", g_root.move_d);
 
             PlayerPrefs.SetInt("CHO_f_ichi", g_root.ichi);
-            PlayerPrefs.SetInt("CHO_f_se_on", g_root.se_on);
+            PlayerPrefs.SetInt("CHO_f_se_on", g_root.se_off);
 
             PlayerPrefs.SetInt("CHO_f_d_check", 1);
             PlayerPrefs.Save();
