@@ -46,7 +46,7 @@ public class JobTests
     [Fact]
     public void NewGameResetsEverythingAndLoadsTheLayoutForTheScreen()
     {
-        g_root.item_a = 1; g_root.map_b = 25; g_root.move_r = 30; g_root.shelf = 1; g_root.hand = 3; g_root.se_off = 1; g_root.save_on = 2;
+        g_root.item_a = 1; g_root.map_b = 25; g_root.move_r = 30; g_root.shelf = 1; g_root.hand = 3; g_root.se_off = 1; g_root.save_off = 2;
         Host host = Play("PushStartBt");
         Assert.Equal("Game_01", host.sceneName);
         Assert.Equal((0, 24, 0, 0, 0, 0, 13), (g_root.item_a, g_root.map_b, g_root.move_r, g_root.shelf, g_root.hand, g_root.se_off, g_root.ichi));
@@ -81,7 +81,7 @@ public class JobTests
         Assert.Equal(new Vector3(-3000f, 1500f, 0f), main.AllMap.transform.localPosition);
         Assert.False(main.BtLeft.activeSelf || main.BtRight.activeSelf || main.BtDown.activeSelf || main.ItemICon_L.activeSelf);
         Assert.True(main.Key_34.activeSelf);
-        Assert.Equal((1f, "♪-ON", 0), (AudioListener.volume, main.SeText.GetComponent<Text>().text, g_root.save_on));
+        Assert.Equal((1f, "♪-ON", 0), (AudioListener.volume, main.SeText.GetComponent<Text>().text, g_root.save_off));
 
         g_root.ichi = 45; g_root.item_l = 1; g_root.item_m = 2; g_root.se_off = 1;
         SceneManager.LoadScene("Game_01");
@@ -208,7 +208,7 @@ public class JobTests
             + "item_G_Reverse itemUPback MoveDown MoveRight MoveRight aa_047_a Icon_I aa_049_a MoveDown aa_048_a "
             + "aa_052_a Icon_J aa_053_a aa_052_a aa_054_a aa_056_a Icon_E aa_060_a Icon_K aa_057_a Icon_A aa_058_a "
             + "MoveDown aa_055_b aa_061_a Icon_E aa_062_a aa_063_a");
-        Assert.Equal((64, 2), (g_root.ichi, g_root.save_on));
+        Assert.Equal((64, 2), (g_root.ichi, g_root.save_off));
         Assert.True(Game(host).Ending_Count.activeSelf);
         Assert.Contains("♪ sound07", output.ToString());
     }

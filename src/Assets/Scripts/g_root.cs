@@ -33,7 +33,7 @@ public class g_root : MonoBehaviour {
 	public static int hand;
 	public static int se_off;
 	public static int ichi = 13;
-	public static int save_on = 1;
+	public static int save_off = 1;
 
 
 	public AudioSource sound01;
@@ -62,7 +62,7 @@ public class g_root : MonoBehaviour {
 		shelf = 0;
 		ichi = 13;
 		hand = 0;
-		save_on = 1;
+		save_off = 1;
 		se_off = 0;
 		sound01.PlayOneShot (sound01.clip);
 		if(width*1.6f > height){
@@ -102,7 +102,7 @@ public class g_root : MonoBehaviour {
 		ichi =      PlayerPrefs.GetInt("CHO_f_ichi");
 		se_off =    PlayerPrefs.GetInt("CHO_f_se_on");
 		hand = 0;
-		save_on = 1;
+		save_off = 1;
 		sound01.PlayOneShot (sound01.clip);
 		if(width*1.6f > height){
 			SceneManager.LoadScene("Game_02");

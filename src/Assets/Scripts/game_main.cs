@@ -143,7 +143,7 @@ public class game_main : MonoBehaviour
 
 
         //セーブボタン制御
-        g_root.save_on = 0;
+        g_root.save_off = 0;
 
 
         //サウンドコンポ取得
@@ -168,7 +168,7 @@ public class game_main : MonoBehaviour
     //アイテムウィンドウを引っ込める(次へボタン)
     public void itemUPback()
     {
-        g_root.save_on = 0;
+        g_root.save_off = 0;
         ItemUpWindow.transform.localPosition = new Vector3(0f, 0f, 0f);
     }
 
@@ -938,7 +938,7 @@ public class game_main : MonoBehaviour
         g_root.ichi = 64;
         sound07.PlayOneShot(sound07.clip);
 
-        g_root.save_on = 2;
+        g_root.save_off = 2;
 
         Ending_Count.SetActive(true);
         DisplayMap();
@@ -1559,7 +1559,7 @@ public class game_main : MonoBehaviour
     //セーブ
     public void SaveGame()
     {
-        if (g_root.save_on == 0)
+        if (g_root.save_off == 0)
         {
             sound05.PlayOneShot(sound05.clip);
 
