@@ -1135,7 +1135,7 @@ public class game_main : MonoBehaviour
                 g_root.move_r = 23;
                 g_root.move_l = g_root.map_f;
                 g_root.move_d = 0;
-                AllMap.transform.localPosition = new Vector3(0f, 0f, 0f); ;
+                AllMap.transform.localPosition = new Vector3(0f, 0f, 0f);
                 break;
             case 2://2
                 g_root.move_r = 23;
