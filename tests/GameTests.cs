@@ -8,11 +8,11 @@ using Xunit;
 //g_root の状態は static：テストは一つずつ
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class JobTests
+public class GameTests
 {
     StringWriter output = new StringWriter();    //効果音とURL
 
-    public JobTests()
+    public GameTests()
     {
         Console.SetOut(output);
     }
